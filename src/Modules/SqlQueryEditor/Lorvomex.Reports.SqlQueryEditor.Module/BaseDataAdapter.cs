@@ -1,0 +1,3 @@
+namespace Lorvomex.Reports.SqlQueryEditor.DAL {
+    public class BaseDataAdapter { }
+}

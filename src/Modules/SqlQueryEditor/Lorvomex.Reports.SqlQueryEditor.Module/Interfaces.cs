@@ -1,0 +1,7 @@
+namespace Lorvomex.Reports.SqlQueryEditor.Interfaces {
+    public interface IConnectionContainer { }
+
+    public interface IReportRepository { }
+
+    public interface IReportVisualisation { }
+}
