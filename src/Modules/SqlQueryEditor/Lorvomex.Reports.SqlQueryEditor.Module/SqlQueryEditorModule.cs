@@ -50,7 +50,7 @@ namespace Lorvomex.Reports.SqlQueryEditor.Module {
         }
 
         private void RegisterCommands() {
-            _shellNavigator.RegisterCommand(ShowSqlDesignerDlg, ShowDesignerDlgExecuted, CanShowUpdatesDlg);
+            _shellNavigator.RegisterCommand(ShowSqlDesignerDlg, ShowDesignerDlgExecuted, CanShowDesignerDlg);
         }
 
         public void RegisterTypes(IContainerRegistry containerRegistry) {
@@ -73,7 +73,7 @@ namespace Lorvomex.Reports.SqlQueryEditor.Module {
             Starter.Exit(_containerProvider.Resolve<MainFrm>());
         }
 
-        private void CanShowUpdatesDlg(object sender, CanExecuteRoutedEventArgs e) {
+        private void CanShowDesignerDlg(object sender, CanExecuteRoutedEventArgs e) {
             e.CanExecute = true;
         }
         #endregion
