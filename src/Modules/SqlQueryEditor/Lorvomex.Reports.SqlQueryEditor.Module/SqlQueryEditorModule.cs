@@ -37,7 +37,7 @@ namespace Lorvomex.Reports.SqlQueryEditor.Module {
         private CardIndexViewOpenResult CardIndexOpenFormExecuted(OpenEditFormArgs args) {
             if(args.FormName == "Raporty SQL") {
                 ShowSqlDesignerDlg.Execute(null, null);
-                return (CardIndexViewOpenResult)true;
+                return true;
             }
             return false;
         }
